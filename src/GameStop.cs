@@ -48,6 +48,7 @@ public class GameStop : MonoBehaviour
         // Reset statics before reloading, since static fields survive a level load.
         global.score = 0;
         global.numArrow = 0;
+        arrowSpawn.interval = 1;
         dead = false;
         restartF = false;
         // Reloads scene index 1 by build order, not by name.

@@ -64,15 +64,14 @@ public class KnightScript : MonoBehaviour
         if (Random.Range(1, 600) == 10)
         {
             idle = true;
+            // The pause lasts from 3 to 9 s (int range, upper bound excluded), drawn once as it begins.
+            idleTime = Random.Range(3, 10);
         }
 
         if(idle == true)
         {
             animator.SetBool("idle", true);
             i += 1 * Time.deltaTime;
-            // A new limit from 3 to 9 (int range, upper bound excluded) is drawn every frame, so
-            // the pause ends once i passes whichever value is drawn that frame.
-            idleTime = Random.Range(3, 10);
 
             if(i > idleTime)
             {

@@ -27,8 +27,8 @@ public class arrow : MonoBehaviour
             {
                 audio.Play();
                 print("hit floor");
-                // An all-zero quaternion is not a normalised rotation.
-                Instantiate(particles, transform.position, new Quaternion(0f, 0f, 0f, 0f));
+                // Particles spawn unrotated (identity rotation).
+                Instantiate(particles, transform.position, new Quaternion(0f, 0f, 0f, 1f));
                 // Scaling to zero hides the arrow but leaves it alive, so a later contact can
                 // destroy it.
                 transform.localScale = new Vector3(0f, 0f, 0f);
@@ -49,7 +49,7 @@ public class arrow : MonoBehaviour
             else
             {
                 audio.Play();
-                Instantiate(particles, transform.position, new Quaternion(0f, 0f, 0f, 0f));
+                Instantiate(particles, transform.position, new Quaternion(0f, 0f, 0f, 1f));
                 transform.localScale = new Vector3(0f, 0f, 0f);
                 arrowDead = true;
             }

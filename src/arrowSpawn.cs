@@ -20,7 +20,7 @@ public class arrowSpawn : MonoBehaviour
     void Update()
     {
         i += 1 * Time.deltaTime;
-        // After more than 10 arrows, the gap drops to 0.75 s. Nothing here sets it back to 1 after
+        // After more than 10 arrows, the gap drops to 0.75 s. GameStop.escape sets it back to 1 on
         // a restart.
         if(global.numArrow > 10)
         {

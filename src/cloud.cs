@@ -13,8 +13,7 @@ public class cloud : MonoBehaviour
     void Start()
     {
 
-        // Integer Range(1, 2) always returns 1.
-        cloudSpeed = Random.Range(1, 2);
+        cloudSpeed = Random.Range(1f, 2f);
     }
 
     // Update is called once per frame

@@ -112,7 +112,8 @@ public class player : MonoBehaviour
                 }
 
                 //And if you are losing the game, may you just restart the game
-                if (restart.Contains(Input.GetTouch(0).position) && GameStop.dead == true)
+                //The rect's y runs from the top of the screen, a touch's from the bottom
+                if (restart.Contains(new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y)) && GameStop.dead == true)
                 {
                     GameStop.escape();
                 }

@@ -21,7 +21,7 @@ public class restartBtn : MonoBehaviour {
         
         GUI.skin = skin;
         // Restart button, only works once the player is dead
-        if (GUI.Button(new Rect(0, Screen.width, 500, 500), " ") && GameStop.dead == true)
+        if (GUI.Button(new Rect(0, 0, Screen.width, Screen.height), " ") && GameStop.dead == true)
         {
             GameStop.escape();
         }

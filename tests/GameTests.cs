@@ -125,6 +125,9 @@ public class GameTests
         Assert.Equal(11, global.numArrow);
         Levels.Run(1);
         Assert.Equal(0.75f, arrowSpawn.interval);
+        // A restart starts again at the slow rate.
+        GameStop.escape();
+        Assert.Equal(1, arrowSpawn.interval);
     }
 
     [Fact]
@@ -235,6 +238,26 @@ public class GameTests
         Input.SetTouches();
         Assert.False(GameStop.dead);
         Assert.Equal(0, global.score);
+
+        // On a landscape screen too.
+        Screen.width = 800;
+        Screen.height = 480;
+        GameStop.dead = true;
+        Input.SetTouches(new Vector2(100, 100));
+        Levels.Run(1);
+        Input.SetTouches();
+        Assert.False(GameStop.dead);
+
+        // The Android build's restart area lies at the foot of the screen; restartBtn is taken out of the way.
+        Levels.Start(true);
+        Play();
+        Object.Destroy(Find<restartBtn>().gameObject);
+        Levels.Run(1);
+        GameStop.dead = true;
+        Input.SetTouches(new Vector2(150, 80));
+        Levels.Run(1);
+        Input.SetTouches();
+        Assert.False(GameStop.dead);
     }
 
     [Fact]
